@@ -17,7 +17,7 @@ public class TMPFontManagerTests
   }
 
   // Only the asset's own address holds a file; the same instance shows one load.
-  private static void AssertLoadedOnce<T>(Func<int, string, T> request)
+  private static void AssertLoadedOnce<T>(Func<int, string, T> request) where T: class
   {
     T asset = request(0, "A");
     Assert.NotNull(asset);
